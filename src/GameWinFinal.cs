@@ -1,0 +1,171 @@
+using UnityEngine;
+public class GameWinFinal : MonoBehaviour {
+
+	public GameObject gamewin;
+	private GUITexture [] gamewintextures;
+	private GUITexture[] allscreens;
+
+	public GameObject buttonsmainpos;
+
+	public GameObject boxmainpos;	
+	
+	float xval;
+	RaycastHit hit = new RaycastHit();
+	Ray ray = new Ray();
+	float xdashval;
+	float ydashval;
+	float zval;
+	int levelscore;
+	float a;
+	public Camera cam;
+
+	GUIStyle textStyle=new GUIStyle();
+
+	public Font scoreFont;
+	int Score;
+
+	void Start()
+	{
+		a=0;
+		levelscore=1000;
+		
+		// Fetched once here; resolutionIndependent and the tweens below rely on these arrays being
+		// filled first.
+		gamewintextures=gamewin.transform.GetComponentsInChildren<GUITexture>();
+		allscreens = transform.GetComponentsInChildren<GUITexture>();
+		
+		// Resize must run before the tweens start so they move the already resized textures.
+		resolutionIndependent();
+		
+		
+		
+		// Staggered delays (0.01, 0.40, 0.50 s) make the box land first, then home, then facebook.
+		iTween.MoveTo(GameObject.Find("box").gameObject,iTween.Hash("y",boxmainpos.transform.position.y, "time", 0.7f, "delay", 0.01, "easetype", "easeOutExpo"));
+		iTween.MoveTo(GameObject.Find("home").gameObject,iTween.Hash("y",buttonsmainpos.transform.position.y, "time", 0.7f, "delay", 0.40, "easetype", "easeOutExpo"));
+		iTween.MoveTo(GameObject.Find("facebook").gameObject,iTween.Hash("y",buttonsmainpos.transform.position.y, "time", 0.7f, "delay", 0.50, "easetype", "easeOutExpo"));
+		
+		Invoke("forad",1.3f);
+		
+	}
+	void forad()
+	{
+	}
+
+	void Update()
+	{
+		if(Input.GetMouseButtonDown(0))
+		{
+			clickcontrol(Input.mousePosition); 
+		}
+		
+	}
+	
+	void clickcontrol(Vector2 position)
+	{
+		if (GameObject.Find("home").guiTexture.GetScreenRect().Contains(position)) 
+		{
+			Loading.levelName="MENU PAGES";		
+			Application.LoadLevel("Loading");
+		}
+	}
+	
+	
+	
+	
+	
+	void resolutionIndependent()
+	{
+		foreach (GUITexture texture in allscreens) 
+		{	
+			if(texture.gameObject.tag!="bg"){
+				// Sizes against a 1280-wide page and a 480 minimum screen; a zero inset height
+				// makes zval infinite.
+				buttoncalculations(texture.pixelInset.width,texture.pixelInset.height,1280,480);
+				// Centred inset: half the width and height negated. Both sides divide Screen.width
+				// so the button keeps its aspect ratio.
+				texture.pixelInset = new Rect((-Screen.width/ydashval)/2, (-Screen.width/zval)/2,Screen.width/ydashval,Screen.width/zval);
+			}
+			
+			else
+			{
+				// Textures tagged "bg" stretch to fill the whole screen, centred on their anchor.
+				texture.pixelInset = new Rect(-Screen.width/2, -Screen.height/2,Screen.width,Screen.height);
+				
+			}
+		}
+		
+		
+	}
+	
+	
+	
+	void	xfun(float buttonwidth,float buttonheight)
+	{
+		xval =(buttonwidth / (buttonheight)) ;
+		
+	}
+	void xdashfun(float buttonwidth,float pageres,float minscreen)
+	{
+		xdashval = ((buttonwidth * minscreen) / (pageres));
+		
+	}
+	void	ydashfun(float minscreen, float xdashval)
+	{
+		ydashval= (  (minscreen / (xdashval)));
+	}
+	
+	void zfun()
+	{
+		zval =(xval * ydashval);
+		
+		
+		
+	}
+	/// <summary>
+	/// Order matters: xdashval feeds ydashfun, and xval with ydashval feeds zfun. Example: 256x128
+	/// button gives xval 2, xdashval 96, ydashval 5, zval 10, so on a 1280 screen the inset is
+	/// 256x128.
+	/// </summary>
+	void buttoncalculations(float buttonwidth,float buttonheight,float pageres,float minscreen)
+	{	
+		xfun(buttonwidth,buttonheight);
+		xdashfun(buttonwidth,pageres,minscreen);
+		ydashfun(minscreen, xdashval);
+		zfun();
+		
+	}
+	
+	
+	
+	void OnGUI()
+	{
+		
+		
+		float fontsize =Screen.width/32;
+		// Round-trips through a string to get an int; a fractional width such as 1366/32 = 42.6875
+		// would throw in int.Parse.
+		textStyle.fontSize = int.Parse(fontsize.ToString());
+		
+		// Alpha rises 0.0025 per OnGUI call, so the fade takes 400 calls, not a fixed time.
+		if(a<1)
+			a=a+0.0025f;
+		
+		
+		textStyle.normal.textColor=new Color(1f,1f,1f,a);
+		
+		
+		textStyle.font=scoreFont;
+		// Label positions scale with screen size but the 200x100 label box does not.
+		GUI.Label(new Rect(Screen.width/2.15f,Screen.height/1.65f,200,100),"" + PlayerPrefs.GetInt(gameEnum.Score), textStyle);
+		
+		
+		GUI.Label(new Rect(Screen.width/2.15f,Screen.height/2.245f,200,100),"" + levelscore, textStyle);
+		
+		
+		Score=PlayerPrefs.GetInt(gameEnum.Score);
+
+		
+		
+	}
+	
+}
