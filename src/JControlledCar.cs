@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class JControlledCar : MonoBehaviour {
+
+	public static int currentlevel;
+	public static bool levelcomplete;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class timerClass : MonoBehaviour {
+
+	public static int minuteRemaining;
+}
