@@ -22,39 +22,14 @@ public static class Scenes
 			Level();
 			break;
 		case "LEVEL COMPLETE":
-		{
-			GameObject page = EndPage("home", "nxtbtn");
-			Texture("facebook", page, .9f, .1f, 256, 128).color.a = 0;
-			levelcompleFinal screen = page.transform.parent.gameObject.AddComponent<levelcompleFinal>();
-			screen.levelcompletepage = page;
-			screen.buttonsmainpos = GameObject.Find("buttonsmainpos");
-			screen.boxmainpos = GameObject.Find("boxmainpos");
-			screen.cam = GameObject.Find("camera").GetComponent<Camera>();
-			screen.scoreFont = new Font();
+			Texture("facebook", EndScreen<levelcompleFinal>("levelcompletepage", "home", "nxtbtn"), .9f, .1f, 256, 128).color.a = 0;
 			break;
-		}
 		case "LEVEL FAIL":
-		{
-			GameObject page = EndPage("replaybtn", "home");
-			LevelFailFinal screen = page.transform.parent.gameObject.AddComponent<LevelFailFinal>();
-			screen.levelfailpage = page;
-			screen.buttonsmainpos = GameObject.Find("buttonsmainpos");
-			screen.boxmainpos = GameObject.Find("boxmainpos");
-			screen.cam = GameObject.Find("camera").GetComponent<Camera>();
-			screen.scoreFont = new Font();
+			EndScreen<LevelFailFinal>("levelfailpage", "replaybtn", "home");
 			break;
-		}
 		case "GAME WIN":
-		{
-			GameObject page = EndPage("home", "facebook");
-			GameWinFinal screen = page.transform.parent.gameObject.AddComponent<GameWinFinal>();
-			screen.gamewin = page;
-			screen.buttonsmainpos = GameObject.Find("buttonsmainpos");
-			screen.boxmainpos = GameObject.Find("boxmainpos");
-			screen.cam = GameObject.Find("camera").GetComponent<Camera>();
-			screen.scoreFont = new Font();
+			EndScreen<GameWinFinal>("gamewin", "home", "facebook");
 			break;
-		}
 		default:
 			System.Console.WriteLine("No scene is named " + name);
 			break;
@@ -76,19 +51,28 @@ public static class Scenes
 		return t;
 	}
 
-	// The page of an end screen: the background, the box and two buttons below the screen, and the
-	// markers at the heights they slide to.
-	static GameObject EndPage(string left, string right)
+	// An end screen: its script, and under it the page with the background, the box and two buttons
+	// below the screen; the markers at the heights they slide to, and a camera. The script's fields
+	// are wired by name, as a scene file wires them.
+	static GameObject EndScreen<T>(string pageField, string left, string right) where T : MonoBehaviour, new()
 	{
-		Make("camera").AddComponent<Camera>();
-		Make("buttonsmainpos", null, 0, .25f);
-		Make("boxmainpos", null, 0, .6f);
-		GameObject page = Make("page", Make("screen"));
+		GameObject screen = Make("screen"), page = Make("page", screen);
 		Texture("bg", page, .5f, .5f, 1280, 720).gameObject.tag = "bg";
 		Texture("box", page, .5f, -.5f, 512, 256);
 		Texture(left, page, .3f, -.5f, 256, 128);
 		Texture(right, page, .7f, -.5f, 256, 128);
+		T script = screen.AddComponent<T>();
+		Wire(script, pageField, page);
+		Wire(script, "buttonsmainpos", Make("buttonsmainpos", null, 0, .25f));
+		Wire(script, "boxmainpos", Make("boxmainpos", null, 0, .6f));
+		Wire(script, "cam", Make("camera").AddComponent<Camera>());
+		Wire(script, "scoreFont", new Font());
 		return page;
+	}
+
+	static void Wire(object script, string field, object value)
+	{
+		script.GetType().GetField(field).SetValue(script, value);
 	}
 
 	static void Menu()

@@ -5,6 +5,14 @@ public class EndScreenTests
 {
 	static string Rect(string name) { return Play.Object(name).guiTexture.GetScreenRect().ToString(); }
 
+	// The box and the two buttons have slid in to the markers' heights, at their sizes for 800x480.
+	static void Slid(string left, string right)
+	{
+		Assert.Equal("(x:240, y:208, width:320, height:160)", Rect("box"));
+		Assert.Equal("(x:160, y:80, width:160, height:80)", Rect(left));
+		Assert.Equal("(x:480, y:80, width:160, height:80)", Rect(right));
+	}
+
 	[Fact]
 	public void LevelCompleteAddsTheScoreSlidesTheButtonsAndGoesHome()
 	{
@@ -16,9 +24,7 @@ public class EndScreenTests
 		Assert.Contains("Ads: ad admob-app-id for LEVEL_COMPLETE", output);
 		Assert.Equal(new[] { "1500", "1000" }, GUI.labels);
 		Assert.Equal("(x:0, y:0, width:800, height:480)", Rect("bg"));
-		Assert.Equal("(x:240, y:208, width:320, height:160)", Rect("box"));
-		Assert.Equal("(x:160, y:80, width:160, height:80)", Rect("home"));
-		Assert.Equal("(x:480, y:80, width:160, height:80)", Rect("nxtbtn"));
+		Slid("home", "nxtbtn");
 		Assert.Equal(1, Play.Object("facebook").guiTexture.color.a);
 		output = Play.Lines("click 240 120", "wait 0.1");
 		Assert.Contains("Scene loaded: Loading", output);
@@ -54,9 +60,7 @@ public class EndScreenTests
 		Assert.Contains("popup ad admob-app-id for LEVEL_FAIL", output);
 		Assert.Contains("Ads: ad admob-app-id for LEVEL_FAIL", output);
 		Assert.Equal(new[] { "700", "0" }, GUI.labels);
-		Assert.Equal("(x:240, y:208, width:320, height:160)", Rect("box"));
-		Assert.Equal("(x:160, y:80, width:160, height:80)", Rect("replaybtn"));
-		Assert.Equal("(x:480, y:80, width:160, height:80)", Rect("home"));
+		Slid("replaybtn", "home");
 		output = Play.Lines("click " + x + " " + y, "wait 0.1");
 		Assert.Contains("Scene loaded: Loading", output);
 		Assert.Equal(scene, Engine.scene);
@@ -68,9 +72,7 @@ public class EndScreenTests
 		Play.Fresh("pref Score 700", "load GAME WIN", "wait 2");
 		Assert.Equal(700, PlayerPrefs.GetInt("Score"));
 		Assert.Equal(new[] { "700", "1000" }, GUI.labels);
-		Assert.Equal("(x:240, y:208, width:320, height:160)", Rect("box"));
-		Assert.Equal("(x:160, y:80, width:160, height:80)", Rect("home"));
-		Assert.Equal("(x:480, y:80, width:160, height:80)", Rect("facebook"));
+		Slid("home", "facebook");
 		Assert.Contains("Scene loaded: Loading", Play.Lines("click 240 120", "wait 0.1"));
 		Assert.Equal("MENU PAGES", Engine.scene);
 	}
