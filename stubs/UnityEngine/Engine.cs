@@ -96,15 +96,18 @@ namespace UnityEngine
 			objects.Clear();
 			routines.Clear();
 			doomed.Clear();
+			pressed.Clear();
 			scene = pendingLoad;
 			pendingLoad = null;
 			build(scene);
 		}
 
-		// Sends a message that needs no receiver, as Unity's own events do.
-		public static void Message(GameObject o, string method, object arg = null)
+		// Calls the method on each behaviour of the object that has it; false when none has.
+		public static bool Message(GameObject o, string method, object arg = null)
 		{
-			foreach (MonoBehaviour b in o.components.OfType<MonoBehaviour>().ToList()) Call(b, method, arg);
+			bool received = false;
+			foreach (MonoBehaviour b in o.components.OfType<MonoBehaviour>().ToList()) received |= Call(b, method, arg);
+			return received;
 		}
 
 		static void Remove(GameObject o)

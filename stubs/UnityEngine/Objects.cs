@@ -53,9 +53,7 @@ namespace UnityEngine
 		// Calls the method of that name on each behaviour of this object; an error line when none has it.
 		public void SendMessage(string method, object arg = null)
 		{
-			bool received = false;
-			foreach (MonoBehaviour b in components.OfType<MonoBehaviour>().ToList()) received |= Engine.Call(b, method, arg);
-			if (!received) System.Console.WriteLine("SendMessage " + method + " has no receiver!");
+			if (!Engine.Message(this, method, arg)) System.Console.WriteLine("SendMessage " + method + " has no receiver!");
 		}
 	}
 
