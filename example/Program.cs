@@ -85,7 +85,8 @@ public static class Program
 		}
 		if (word[0] == "set" && word.Length > 2)
 		{
-			FieldInfo field = Game(word[1].Split('.')[0]).GetField(word[1].Split('.')[1], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+			string[] name = word[1].Split('.');
+			FieldInfo field = Game(name[0]).GetField(name[1], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
 			field.SetValue(null, Convert.ChangeType(rest.Substring(word[1].Length).Trim(), field.FieldType, CultureInfo.InvariantCulture));
 			return true;
 		}
@@ -127,7 +128,8 @@ public static class Program
 	{
 		string text = o.name + ": active " + o.activeInHierarchy + ", position " + o.transform.position + ", facing " + o.transform.forward;
 		if (o.guiTexture != null) text += ", rect " + o.guiTexture.GetScreenRect() + ", alpha " + o.guiTexture.color.a.ToString("0.##");
-		if (o.GetComponent<AudioSource>() != null) text += ", audio playing " + o.GetComponent<AudioSource>().isPlaying;
+		AudioSource audio = o.GetComponent<AudioSource>();
+		if (audio != null) text += ", audio playing " + audio.isPlaying;
 		foreach (Behaviour b in o.components.OfType<Behaviour>())
 			text += "\n  " + b.GetType().Name + (b.enabled ? " on" : " off") + Fields(b, b.GetType(), BindingFlags.Instance);
 		return text;

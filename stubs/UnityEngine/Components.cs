@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine: the built-in components that src/ uses.
-using System.Linq;
-
 namespace UnityEngine
 {
 	public class GUITexture : Behaviour
@@ -59,7 +57,7 @@ namespace UnityEngine
 		{
 			hit = new RaycastHit();
 			float best = float.MaxValue;
-			foreach (Collider c in Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider>()))
+			foreach (Collider c in Engine.Active<Collider>())
 			{
 				Vector3 low = c.transform.position - c.size * .5f, high = c.transform.position + c.size * .5f;
 				float near = 0, far = float.MaxValue;

@@ -41,9 +41,10 @@ namespace UnityEngine
 			return objects.Contains(c.gameObject) && c.gameObject.activeInHierarchy;
 		}
 
-		static List<Behaviour> Behaviours()
+		// The components of type T on the objects active in the scene.
+		internal static List<T> Active<T>()
 		{
-			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Behaviour>()).ToList();
+			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).ToList();
 		}
 
 		internal static void Step(Routine r)
@@ -56,7 +57,7 @@ namespace UnityEngine
 
 		static void Run(string method, Func<Behaviour, bool> when)
 		{
-			foreach (Behaviour b in Behaviours())
+			foreach (Behaviour b in Active<Behaviour>())
 				if (Live(b) && when(b))
 				{
 					b.started |= method == "Start";
@@ -67,14 +68,14 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			Behaviour fresh;
-			while ((fresh = Behaviours().FirstOrDefault(b => !b.awoken)) != null)
+			while ((fresh = Active<Behaviour>().FirstOrDefault(b => !b.awoken)) != null)
 			{
 				fresh.awoken = true;
 				Call(fresh, "Awake", null);
 			}
 			if (Input.down)
 			{
-				pressed = objects.Where(o => o.activeInHierarchy && o.guiTexture != null && o.guiTexture.enabled && o.guiTexture.GetScreenRect().Contains(Input.mousePosition)).ToList();
+				pressed = Active<GUITexture>().Where(g => g.enabled && g.GetScreenRect().Contains(Input.mousePosition)).Select(g => g.gameObject).ToList();
 				foreach (GameObject o in pressed) Message(o, "OnMouseDown");
 			}
 			if (Input.up) foreach (GameObject o in pressed) Message(o, "OnMouseUp");
