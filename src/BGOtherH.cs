@@ -16,7 +16,7 @@ public class BGOtherH : MonoBehaviour {
 		{
 			gameObject.SetActive(true);
 			
-			bg =(AudioSource) gameObject.AddComponent<AudioSource>();
+			bg = gameObject.AddComponent<AudioSource>();
 			bg.playOnAwake =true;
 			bg.clip =a;
 			bg.panLevel =panL;

@@ -24,14 +24,14 @@ public class CamMoveArd : MonoBehaviour {
 	{
 		// Moves 2% of the remaining gap each frame, so the speed depends on frame rate and the
 		// camera never quite arrives.
-		transform.position = Vector3.Lerp (transform.position, new Vector3 (follows.transform.position.x + adjustX, follows.transform.position.y + adjustY, follows.transform.position.z + adjustZ), 0.02f);
+		transform.position = Vector3.Lerp (transform.position, new Vector3 (follows.position.x + adjustX, follows.position.y + adjustY, follows.position.z + adjustZ), 0.02f);
 	
 	}
 
 	void CheckPos()
 	{
-		Vector3 heading = transform.position - point1.transform.position ;
-		Vector3 heading2 = transform.position - point2.transform.position ;
+		Vector3 heading = transform.position - point1.position ;
+		Vector3 heading2 = transform.position - point2.position ;
 
 		// Within 0.1 units of one waypoint the target switches to the other.
 		if(heading.magnitude<0.1f)

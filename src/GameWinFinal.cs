@@ -101,22 +101,22 @@ public class GameWinFinal : MonoBehaviour {
 	
 	void	xfun(float buttonwidth,float buttonheight)
 	{
-		xval =(buttonwidth / (buttonheight)) ;
+		xval = buttonwidth / buttonheight;
 		
 	}
 	void xdashfun(float buttonwidth,float pageres,float minscreen)
 	{
-		xdashval = ((buttonwidth * minscreen) / (pageres));
+		xdashval = buttonwidth * minscreen / pageres;
 		
 	}
 	void	ydashfun(float minscreen, float xdashval)
 	{
-		ydashval= (  (minscreen / (xdashval)));
+		ydashval = minscreen / xdashval;
 	}
 	
 	void zfun()
 	{
-		zval =(xval * ydashval);
+		zval = xval * ydashval;
 		
 		
 		

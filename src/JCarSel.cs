@@ -40,7 +40,7 @@ public class JCarSel : MonoBehaviour {
 		{
 			// Until the orbit starts, eases toward the car plus the offset at a rate tied to frame
 			// time.
-			transform.position = Vector3.Lerp (transform.position, new Vector3 (carTransform.transform.position.x + adjustX, carTransform.transform.position.y + adjustY, carTransform.transform.position.z + adjustZ), Time.deltaTime*2);
+			transform.position = Vector3.Lerp (transform.position, new Vector3 (carTransform.position.x + adjustX, carTransform.position.y + adjustY, carTransform.position.z + adjustZ), Time.deltaTime*2);
 		}
 	}
 }

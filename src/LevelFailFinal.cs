@@ -111,22 +111,22 @@ public class LevelFailFinal : MonoBehaviour {
 	
 	void	xfun(float buttonwidth,float buttonheight)
 	{
-		xval =(buttonwidth / (buttonheight)) ;
+		xval = buttonwidth / buttonheight;
 		
 	}
 	void xdashfun(float buttonwidth,float pageres,float minscreen)
 	{
-		xdashval = ((buttonwidth * minscreen) / (pageres));
+		xdashval = buttonwidth * minscreen / pageres;
 		
 	}
 	void	ydashfun(float minscreen, float xdashval)
 	{
-		ydashval= (  (minscreen / (xdashval)));
+		ydashval = minscreen / xdashval;
 	}
 	
 	void zfun()
 	{
-		zval =(xval * ydashval);
+		zval = xval * ydashval;
 		
 		
 		
@@ -159,8 +159,8 @@ public class LevelFailFinal : MonoBehaviour {
 		if(a<1)
 			a=a+0.0025f;
 		
-		textStyle.normal.textColor=new Color(1f,1f,1f,a)
-;		textStyle.font=scoreFont;
+		textStyle.normal.textColor=new Color(1f,1f,1f,a);
+		textStyle.font=scoreFont;
 		GUI.Label(new Rect(Screen.width/2.15f,Screen.height/1.65f,200,100),"" + PlayerPrefs.GetInt(gameEnum.Score), textStyle);
 		// Shows the level score, which is always 0 on this screen.
 		GUI.Label(new Rect(Screen.width/2,Screen.height/2.245f,200,100),"" + levelscore, textStyle);

@@ -40,10 +40,10 @@ public class globalVar : MonoBehaviour {
 		// Both help notes sit near the top centre at a tenth of the screen width and stay hidden
 		// until enabled.
 		helpNote.pixelInset= new Rect (Screen.width/2.5f,Screen.height*0.8f,Screen.width*0.1f,Screen.height*0.13f);
-		helpNote.enabled=(false);
+		helpNote.enabled=false;
 		helpNote2=GameObject.Find("takeRight").guiTexture;
 		helpNote2.pixelInset= new Rect (Screen.width/2.5f,Screen.height*0.8f,Screen.width*0.1f,Screen.height*0.1f);
-		helpNote2.enabled=(false);
+		helpNote2.enabled=false;
 	}
 
 	void Start () 

@@ -15,7 +15,7 @@ public class landing : MonoBehaviour {
 	{
 
 		yield return new WaitForSeconds(sec);
-		transform.audio.Stop();
+		audio.Stop();
 	}
 
 }

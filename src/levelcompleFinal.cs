@@ -157,8 +157,8 @@ public class levelcompleFinal : MonoBehaviour {
 		}
 		textStyle.normal.textColor =new Color(1f, 1f, 1f,a);
 		textStyle.font = scoreFont;
-		GUI.Label(new Rect(Screen.width/2.15f,Screen.height/1.65f,200,100),""+PlayerPrefs.GetInt(gameEnum.Score).ToString(),textStyle);
-		GUI.Label(new Rect(Screen.width/2.15f,Screen.height/2.245f,200,100),""+levelscore.ToString(),textStyle);
+		GUI.Label(new Rect(Screen.width/2.15f,Screen.height/1.65f,200,100),PlayerPrefs.GetInt(gameEnum.Score).ToString(),textStyle);
+		GUI.Label(new Rect(Screen.width/2.15f,Screen.height/2.245f,200,100),levelscore.ToString(),textStyle);
 		Score=PlayerPrefs.GetInt(gameEnum.Score);
 	}
 }

@@ -12,7 +12,7 @@ public class load : MonoBehaviour {
 	{
 		bgtexture=GameObject.Find("wheel").guiTexture;
 		// Stretches the wheel texture over the full screen from the bottom-left corner.
-		bgtexture.guiTexture.pixelInset= new Rect(0,0,Screen.width,Screen.height);
+		bgtexture.pixelInset= new Rect(0,0,Screen.width,Screen.height);
 	}
 	
 	// Update is called once per frame

@@ -17,7 +17,7 @@ public class rearcameraborder : MonoBehaviour
 		border=GameObject.Find("cameraborder").guiTexture;
 		// A full-screen overlay anchored bottom-left. It is sized once at Start, so a later
 		// resolution change is not followed.
-		border.guiTexture.pixelInset= new Rect(0,0,Screen.width,Screen.height);
+		border.pixelInset= new Rect(0,0,Screen.width,Screen.height);
 	}
 	
 	// Update is called once per frame

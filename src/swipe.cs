@@ -35,7 +35,7 @@ public class swipe : MonoBehaviour
 		
 		if ((pos1.x - pos2.x) < -80 &&  isup==false) {
 			print ("right");
-			gear.pixelInset= new Rect(gear.pixelInset.height/1, -gear.pixelInset.height/1.5f, Screen.width/10, Screen.width/10);
+			gear.pixelInset= new Rect(gear.pixelInset.height, -gear.pixelInset.height/1.5f, Screen.width/10, Screen.width/10);
 			isright=true;
 		}
 		
@@ -48,7 +48,7 @@ public class swipe : MonoBehaviour
 		
 		if ((pos1.y - pos2.y) < -80  &&  isright==false) {
 			print ("up");
-			gear.pixelInset= new Rect(0, gear.pixelInset.height/1 , Screen.width/10, Screen.width/10);
+			gear.pixelInset= new Rect(0, gear.pixelInset.height, Screen.width/10, Screen.width/10);
 			isup=true;
 			isdown=false;
 		}

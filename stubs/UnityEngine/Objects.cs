@@ -62,7 +62,6 @@ namespace UnityEngine
 		public GameObject gameObject;
 		public Transform transform { get { return gameObject.transform; } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 	}
 
