@@ -141,10 +141,7 @@ public class GameWinFinal : MonoBehaviour {
 	{
 		
 		
-		float fontsize =Screen.width/32;
-		// Round-trips through a string to get an int; a fractional width such as 1366/32 = 42.6875
-		// would throw in int.Parse.
-		textStyle.fontSize = int.Parse(fontsize.ToString());
+		textStyle.fontSize = Screen.width/32;
 		
 		// Alpha rises 0.0025 per OnGUI call, so the fade takes 400 calls, not a fixed time.
 		if(a<1)

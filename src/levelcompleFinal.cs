@@ -145,10 +145,7 @@ public class levelcompleFinal : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		float fSize = Screen.width/ 32;
-		// Screen.width/32 is integer division, so the text is a whole number and parses; 800 wide
-		// gives 25.
-		textStyle.fontSize = int.Parse(fSize.ToString());
+		textStyle.fontSize = Screen.width/32;
 		if(a<1)
 		{
 			// Alpha rises 0.0025 per OnGUI call, so the fade takes 400 calls. OnGUI can run
