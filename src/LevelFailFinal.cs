@@ -9,12 +9,12 @@ public class LevelFailFinal : MonoBehaviour {
 
 	public GameObject boxmainpos;	
 
-	float xval;
+	float aspectRatio;
 	RaycastHit hit = new RaycastHit();
 	Ray ray = new Ray();
-	float xdashval;
-	float ydashval;
-	float zval;
+	float widthOnMinScreen;
+	float widthDivisor;
+	float heightDivisor;
 	int levelscore;
 	float a;
 	public Camera cam;
@@ -89,11 +89,11 @@ public class LevelFailFinal : MonoBehaviour {
 		{	
 			if(texture.gameObject.tag!="bg"){
 				// Sizes against a 1280-wide page and a 480 minimum screen; a zero inset height
-				// makes zval infinite.
+				// makes heightDivisor infinite.
 				buttoncalculations(texture.pixelInset.width,texture.pixelInset.height,1280,480);
 				// Centred inset: half the width and height negated. Both sides divide Screen.width
 				// so the button keeps its aspect ratio.
-				texture.pixelInset = new Rect((-Screen.width/ydashval)/2, (-Screen.width/zval)/2,Screen.width/ydashval,Screen.width/zval);
+				texture.pixelInset = new Rect((-Screen.width/widthDivisor)/2, (-Screen.width/heightDivisor)/2,Screen.width/widthDivisor,Screen.width/heightDivisor);
 			}
 			
 			else
@@ -109,39 +109,40 @@ public class LevelFailFinal : MonoBehaviour {
 	
 	
 	
-	void	xfun(float buttonwidth,float buttonheight)
+	void	calcAspectRatio(float buttonwidth,float buttonheight)
 	{
-		xval = buttonwidth / buttonheight;
+		aspectRatio = buttonwidth / buttonheight;
 		
 	}
-	void xdashfun(float buttonwidth,float pageres,float minscreen)
+	void calcWidthOnMinScreen(float buttonwidth,float pageres,float minscreen)
 	{
-		xdashval = buttonwidth * minscreen / pageres;
+		widthOnMinScreen = buttonwidth * minscreen / pageres;
 		
 	}
-	void	ydashfun(float minscreen, float xdashval)
+	void	calcWidthDivisor(float minscreen, float widthOnMinScreen)
 	{
-		ydashval = minscreen / xdashval;
+		widthDivisor = minscreen / widthOnMinScreen;
 	}
 	
-	void zfun()
+	void calcHeightDivisor()
 	{
-		zval = xval * ydashval;
+		heightDivisor = aspectRatio * widthDivisor;
 		
 		
 		
 	}
 	/// <summary>
-	/// Order matters: xdashval feeds ydashfun, and xval with ydashval feeds zfun. Example: 256x128
-	/// button gives xval 2, xdashval 96, ydashval 5, zval 10, so on a 1280 screen the inset is
+	/// Order matters: widthOnMinScreen feeds calcWidthDivisor, and aspectRatio with widthDivisor
+	/// feeds calcHeightDivisor. Example: 256x128 button gives aspectRatio 2, widthOnMinScreen 96,
+	/// widthDivisor 5, heightDivisor 10, so on a 1280 screen the inset is
 	/// 256x128.
 	/// </summary>
 	void buttoncalculations(float buttonwidth,float buttonheight,float pageres,float minscreen)
 	{	
-		xfun(buttonwidth,buttonheight);
-		xdashfun(buttonwidth,pageres,minscreen);
-		ydashfun(minscreen, xdashval);
-		zfun();
+		calcAspectRatio(buttonwidth,buttonheight);
+		calcWidthOnMinScreen(buttonwidth,pageres,minscreen);
+		calcWidthDivisor(minscreen, widthOnMinScreen);
+		calcHeightDivisor();
 		
 	}
 	

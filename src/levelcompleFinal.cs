@@ -12,7 +12,7 @@ public class levelcompleFinal : MonoBehaviour {
 	GUITexture[] allscreens;
 	public GameObject buttonsmainpos;
 	public GameObject boxmainpos;
-	float xval, xdashval,ydashval,zval;
+	float aspectRatio, widthOnMinScreen,widthDivisor,heightDivisor;
 	int Score;
 	int levelscore;
 	RaycastHit hit =new RaycastHit();
@@ -102,11 +102,11 @@ public class levelcompleFinal : MonoBehaviour {
 			if(g.gameObject.tag!="bg")
 			{
 				// The size is scaled from a 1280-wide layout to a 480 minimum. For a 256x128
-				// button, xval=2, xdashval=96, ydashval=5 and zval=10, so on an 800-wide screen it
-				// becomes 160x80.
+				// button, aspectRatio=2, widthOnMinScreen=96, widthDivisor=5 and heightDivisor=10,
+				// so on an 800-wide screen it becomes 160x80.
 				buttoncalculations(g.pixelInset.width,g.pixelInset.height,1280,480);
 				// The negative offsets centre the texture on its transform position.
-				g.pixelInset= new Rect((-Screen.width/ydashval)/2,(-Screen.width/zval)/2,Screen.width/ydashval,Screen.width/zval);	
+				g.pixelInset= new Rect((-Screen.width/widthDivisor)/2,(-Screen.width/heightDivisor)/2,Screen.width/widthDivisor,Screen.width/heightDivisor);	
 			}
 			else
 			{
@@ -116,30 +116,30 @@ public class levelcompleFinal : MonoBehaviour {
 		}
 	}
 	
-	void xfun(float  buttonwidth,float buttonheight)
+	void calcAspectRatio(float  buttonwidth,float buttonheight)
 	{
-		xval=buttonwidth/buttonheight;
+		aspectRatio=buttonwidth/buttonheight;
 	}
-	void xdashfun(float buttonwidth,float pageres,float minscreen)
+	void calcWidthOnMinScreen(float buttonwidth,float pageres,float minscreen)
 	{
-		xdashval=buttonwidth*minscreen/pageres;
+		widthOnMinScreen=buttonwidth*minscreen/pageres;
 	}
-	void ydashfun(float minscreen,float xdashval)
+	void calcWidthDivisor(float minscreen,float widthOnMinScreen)
 	{
-		ydashval=minscreen/xdashval;
+		widthDivisor=minscreen/widthOnMinScreen;
 	}
-	void zfun()
+	void calcHeightDivisor()
 	{
-		zval=xval*ydashval;
+		heightDivisor=aspectRatio*widthDivisor;
 	}
 
 	
 	void buttoncalculations(float buttonwidth,float buttonheight,float pageres,float minscreen)
 	{
-		xfun( buttonwidth, buttonheight);
-		xdashfun( buttonwidth,pageres,minscreen);
-		ydashfun(minscreen,xdashval);
-		zfun();
+		calcAspectRatio( buttonwidth, buttonheight);
+		calcWidthOnMinScreen( buttonwidth,pageres,minscreen);
+		calcWidthDivisor(minscreen,widthOnMinScreen);
+		calcHeightDivisor();
 	}	
 	
 	
