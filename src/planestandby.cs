@@ -3,11 +3,6 @@ using UnityEngine;
 public class planestandby : MonoBehaviour {
 
 
-	public planestandby()
-	{
-
-
-	}
 	// Use this for initialization
 	void Start () 
 	{

@@ -2,11 +2,6 @@ using UnityEngine;
 
 public class playeemove : MonoBehaviour {
 
-	public playeemove()
-	{
-
-
-	}
 	// Use this for initialization
 	void Start () 
 	{

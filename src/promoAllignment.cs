@@ -5,11 +5,6 @@ public class promoAllignment : MonoBehaviour {
 
 	GUITexture promoAd;
 
-	public promoAllignment()
-	{
-
-
-	}
 	// Use this for initialization
 	void Start () {
 

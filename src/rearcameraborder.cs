@@ -6,11 +6,6 @@ public class rearcameraborder : MonoBehaviour
 	GUITexture border;
 
 
-	public rearcameraborder()
-	{
-
-
-	}
 	// Use this for initialization
 	void Start ()
 	{
