@@ -22,10 +22,10 @@ public class showReaseon : MonoBehaviour {
 		GuiTextureSizer (timeOverGui, 437, 186);
 	}
 
-	void GuiTextureSizer(GUITexture guitextureName, int textureWidth, int textureHeight)
+	void GuiTextureSizer(GUITexture guitexture, int textureWidth, int textureHeight)
 	{
 		// Scales from a 1280x720 layout, e.g. 437 wide on a 1920 screen gives about 655 px.
-		guitextureName.pixelInset = new Rect (0f, 0f, Screen.width * (textureWidth / buildTexPageWidth), Screen.height * (textureHeight / buildTexPageHeight));
+		guitexture.pixelInset = new Rect (0f, 0f, Screen.width * (textureWidth / buildTexPageWidth), Screen.height * (textureHeight / buildTexPageHeight));
 	}
 
 	// Update is called once per frame
